@@ -133,15 +133,17 @@ namespace ZombieBlocksSharedData
             return res;
         }
 
+        // The framework's frustum planes face outward; each check turns a plane's normal to face
+        // into the frustum, where -D + normal.P is positive.
         public static ContainmentType FrustumCheck(ref BoundingBox box, ref BoundingFrustum frustum)
         {
             ContainmentType result = ContainmentType.Contains;
 
 
             Plane near = frustum.Near;
-            Vector3 normal = near.Normal;
-            Vector3 positiveV = GetPositiveVertex(ref box, ref near.Normal);
-            Vector3 negativeV = GetNegativeVertex(ref box, ref near.Normal);
+            Vector3 normal = -near.Normal;
+            Vector3 positiveV = GetPositiveVertex(ref box, ref normal);
+            Vector3 negativeV = GetNegativeVertex(ref box, ref normal);
 
             if ((-near.D + normal.X * positiveV.X + normal.Y * positiveV.Y + normal.Z * positiveV.Z) < 0)
                 return ContainmentType.Disjoint;
@@ -150,9 +152,9 @@ namespace ZombieBlocksSharedData
                 result = ContainmentType.Intersects;
 
             Plane far = frustum.Far;
-            normal = far.Normal;
-            positiveV = GetPositiveVertex(ref box, ref far.Normal);
-            negativeV = GetNegativeVertex(ref box, ref far.Normal);
+            normal = -far.Normal;
+            positiveV = GetPositiveVertex(ref box, ref normal);
+            negativeV = GetNegativeVertex(ref box, ref normal);
 
             if ((-far.D + normal.X * positiveV.X + normal.Y * positiveV.Y + normal.Z * positiveV.Z) < 0)
                 return ContainmentType.Disjoint;
@@ -162,9 +164,9 @@ namespace ZombieBlocksSharedData
 
 
             Plane left = frustum.Left;
-            normal = left.Normal;
-            positiveV = GetPositiveVertex(ref box, ref left.Normal);
-            negativeV = GetNegativeVertex(ref box, ref left.Normal);
+            normal = -left.Normal;
+            positiveV = GetPositiveVertex(ref box, ref normal);
+            negativeV = GetNegativeVertex(ref box, ref normal);
 
             if ((-left.D + normal.X * positiveV.X + normal.Y * positiveV.Y + normal.Z * positiveV.Z) < 0)
                 return ContainmentType.Disjoint;
@@ -174,9 +176,9 @@ namespace ZombieBlocksSharedData
 
 
             Plane right = frustum.Right;
-            normal = right.Normal;
-            positiveV = GetPositiveVertex(ref box, ref right.Normal);
-            negativeV = GetNegativeVertex(ref box, ref right.Normal);
+            normal = -right.Normal;
+            positiveV = GetPositiveVertex(ref box, ref normal);
+            negativeV = GetNegativeVertex(ref box, ref normal);
 
             if ((-right.D + normal.X * positiveV.X + normal.Y * positiveV.Y + normal.Z * positiveV.Z) < 0)
                 return ContainmentType.Disjoint;
@@ -186,9 +188,9 @@ namespace ZombieBlocksSharedData
 
 
             Plane top = frustum.Top;
-            normal = top.Normal;
-            positiveV = GetPositiveVertex(ref box, ref top.Normal);
-            negativeV = GetNegativeVertex(ref box, ref top.Normal);
+            normal = -top.Normal;
+            positiveV = GetPositiveVertex(ref box, ref normal);
+            negativeV = GetNegativeVertex(ref box, ref normal);
 
             if ((-top.D + normal.X * positiveV.X + normal.Y * positiveV.Y + normal.Z * positiveV.Z) < 0)
                 return ContainmentType.Disjoint;
@@ -198,9 +200,9 @@ namespace ZombieBlocksSharedData
 
 
             Plane bottom = frustum.Bottom;
-            normal = bottom.Normal;
-            positiveV = GetPositiveVertex(ref box, ref bottom.Normal);
-            negativeV = GetNegativeVertex(ref box, ref bottom.Normal);
+            normal = -bottom.Normal;
+            positiveV = GetPositiveVertex(ref box, ref normal);
+            negativeV = GetNegativeVertex(ref box, ref normal);
 
             if ((-bottom.D + normal.X * positiveV.X + normal.Y * positiveV.Y + normal.Z * positiveV.Z) < 0)
                 return ContainmentType.Disjoint;
@@ -219,8 +221,8 @@ namespace ZombieBlocksSharedData
 
 
             Plane near = frustum.Near;
-            Vector3 normal = near.Normal;
-            Vector3 positiveV = GetPositiveVertex(ref box, ref near.Normal);
+            Vector3 normal = -near.Normal;
+            Vector3 positiveV = GetPositiveVertex(ref box, ref normal);
             
 
             if ((-near.D + normal.X * positiveV.X + normal.Y * positiveV.Y + normal.Z * positiveV.Z) < 0)
@@ -228,8 +230,8 @@ namespace ZombieBlocksSharedData
             
 
             Plane far = frustum.Far;
-            normal = far.Normal;
-            positiveV = GetPositiveVertex(ref box, ref far.Normal);
+            normal = -far.Normal;
+            positiveV = GetPositiveVertex(ref box, ref normal);
             
 
             if ((-far.D + normal.X * positiveV.X + normal.Y * positiveV.Y + normal.Z * positiveV.Z) < 0)
@@ -237,24 +239,24 @@ namespace ZombieBlocksSharedData
 
 
             Plane left = frustum.Left;
-            normal = left.Normal;
-            positiveV = GetPositiveVertex(ref box, ref left.Normal);
+            normal = -left.Normal;
+            positiveV = GetPositiveVertex(ref box, ref normal);
 
             if ((-left.D + normal.X * positiveV.X + normal.Y * positiveV.Y + normal.Z * positiveV.Z) < 0)
                 return ContainmentType.Disjoint;
             
 
             Plane right = frustum.Right;
-            normal = right.Normal;
-            positiveV = GetPositiveVertex(ref box, ref right.Normal);
+            normal = -right.Normal;
+            positiveV = GetPositiveVertex(ref box, ref normal);
 
 
             if ((-right.D + normal.X * positiveV.X + normal.Y * positiveV.Y + normal.Z * positiveV.Z) < 0)
                 return ContainmentType.Disjoint;
         
             Plane top = frustum.Top;
-            normal = top.Normal;
-            positiveV = GetPositiveVertex(ref box, ref top.Normal);
+            normal = -top.Normal;
+            positiveV = GetPositiveVertex(ref box, ref normal);
             
 
             if ((-top.D + normal.X * positiveV.X + normal.Y * positiveV.Y + normal.Z * positiveV.Z) < 0)
@@ -262,8 +264,8 @@ namespace ZombieBlocksSharedData
             
 
             Plane bottom = frustum.Bottom;
-            normal = bottom.Normal;
-            positiveV = GetPositiveVertex(ref box, ref bottom.Normal);
+            normal = -bottom.Normal;
+            positiveV = GetPositiveVertex(ref box, ref normal);
 
 
             if ((-bottom.D + normal.X * positiveV.X + normal.Y * positiveV.Y + normal.Z * positiveV.Z) < 0)

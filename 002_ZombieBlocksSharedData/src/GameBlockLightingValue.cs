@@ -37,7 +37,6 @@ namespace ZombieBlocksSharedData
             this.i_nppNPN = 0;
             this.i_nnpNNN = 0;
             this.chopped = 0;
-            this.Damage = 0;
         }
 
         public GameBlockLightingValue(GameBlock gB)
@@ -56,7 +55,6 @@ namespace ZombieBlocksSharedData
             this.i_nppNPN = 0;
             this.i_nnpNNN = 0;
             this.chopped = 0;
-            this.Damage = 0;
         }
 
 
