@@ -14,7 +14,7 @@ namespace Tests
 
             Assert.Equal(new Rectangle(208, 80, 32, 32), block.TopSourceRect);
             Assert.Equal(new Rectangle(16, 16, 32, 32), block.BottomSourceRect);
-            Assert.Equal(new Rectangle(336, 144, 32, 32), block.SideSourceRect);
+            Assert.Equal(new Rectangle(464, 208, 32, 32), block.SideSourceRect);
             Assert.Equal(new Vector2(400 / 2048f, 144 / 2048f), block.Back.TopLeft);
 
             // Right is not reversed; Left is the same cell mirrored, its orient-safe pair unchanged.

@@ -78,10 +78,9 @@ namespace XNAErrorViewer
             blockpos = new Vector2(GraphicsDevice.Viewport.TitleSafeArea.Location.X, GraphicsDevice.Viewport.TitleSafeArea.Bottom);
             // The icon is a square twice the text height, placed so its bottom sits on the
             // title-safe bottom edge.
-            spriteBatch.Draw(BButtonTexture, new Rectangle((int)blockpos.X, (int)(blockpos.Y-size.Y), (int)size.Y * 2, (int)size.Y *2), Color.White);
-            // The label starts right after the icon and draws downward from the safe-area bottom,
-            // so it can extend below it.
-            spriteBatch.DrawString(ErrorFont, "To Exit", blockpos + new Vector2(size.Y*2, 0), Color.Black);
+            spriteBatch.Draw(BButtonTexture, new Rectangle((int)blockpos.X, (int)(blockpos.Y-size.Y*2), (int)size.Y * 2, (int)size.Y *2), Color.White);
+            // The label starts right after the icon, its bottom on the title-safe bottom edge too.
+            spriteBatch.DrawString(ErrorFont, "To Exit", blockpos + new Vector2(size.Y*2, -size.Y), Color.Black);
             spriteBatch.End();
             base.Draw(gameTime);
         }

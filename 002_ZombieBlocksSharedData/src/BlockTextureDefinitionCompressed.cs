@@ -91,7 +91,7 @@ namespace ZombieBlocksSharedData
 
             Top = myTextHelp.GetUVCoordsCompressed(topX, topY);
             Bottom = myTextHelp.GetUVCoordsCompressed(bottomX, bottomY);
-            Side = myTextHelp.GetUVCoordsCompressed(frontX, frontY);
+            Side = myTextHelp.GetUVCoordsCompressed(leftX, leftY);
             if ((reverseSides & ReverseSides.Right) == ReverseSides.Right)
             {
                 Right = myTextHelp.GetUVCoordsCompressedReversedHorizontal(rightX, rightY);
