@@ -31,16 +31,16 @@ namespace ZombieBlocksSharedData
             // after turning.
             OriginShift = new Vector2(.5f, .5f);
 
-                    X = x;
-                    Y = y;
-            OffsetVect = new Vector2((float)x * rawScaleFactor, (float)y * rawScaleFactor);
+            X = x;
+            Y = y;
+            OffsetVect = new Vector2(x * rawScaleFactor, y * rawScaleFactor);
             
-                    // Corner inputs are in cell units (0..1); they are scaled down and then offset
-                    // to this cell.
-                    TopLeft = topLeft * rawScaleFactor + OffsetVect;
-                    TopRight = topRight * rawScaleFactor + OffsetVect; ;
-                    BottomLeft = bottomLeft * rawScaleFactor + OffsetVect; ;
-                    BottomRight = bottomRight * rawScaleFactor + OffsetVect; ;
+            // Corner inputs are in cell units (0..1); they are scaled down and then offset
+            // to this cell.
+            TopLeft = topLeft * rawScaleFactor + OffsetVect;
+            TopRight = topRight * rawScaleFactor + OffsetVect;
+            BottomLeft = bottomLeft * rawScaleFactor + OffsetVect;
+            BottomRight = bottomRight * rawScaleFactor + OffsetVect;
         }
 
         /// <summary>

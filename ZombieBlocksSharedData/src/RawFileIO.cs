@@ -16,8 +16,7 @@ namespace ZombieBlocksSharedData
 
         public static int ReadInt32(ref int index, byte[] data)
         {
-            int result = 0;
-            result = data[index] << 24;
+            int result = data[index] << 24;
             result |= data[index + 1] << 16;
             result |= data[index + 2] << 8;
             result |= data[index + 3];

@@ -35,7 +35,7 @@ namespace ZombieBlocksSharedData
                 this.CompressedTerrainBlock[Counter + 1] = (byte)(current.blockType & 255);
 
                 //damage and orientation is a byte
-                this.CompressedTerrainBlock[Counter + 2] = (byte)(current.DamageAndOrientation);
+                this.CompressedTerrainBlock[Counter + 2] = current.DamageAndOrientation;
 
                 this.CompressedTerrainBlock[Counter + 3] = (byte)count;
                 Counter += 4;
@@ -72,8 +72,8 @@ namespace ZombieBlocksSharedData
 
 
                 GameBlock toFill = new GameBlock();
-                    toFill.blockType = type;
-                    toFill.DamageAndOrientation = damageAndOrientation;
+                toFill.blockType = type;
+                toFill.DamageAndOrientation = damageAndOrientation;
 
                 for (int j = 0; j < count; j++)
                 {

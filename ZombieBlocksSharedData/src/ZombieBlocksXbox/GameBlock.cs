@@ -57,13 +57,13 @@ namespace ZombieBlocksSharedData
 
         public ushort blockType
         {
-            get { return (ushort)((int)blockBaseType + ((int)(LightOwnerAndItemLightOwnerAndBlockAdditional & 3) << 8)); }
-            set { blockBaseType = (byte)(value & (byte)255); LightOwnerAndItemLightOwnerAndBlockAdditional = (byte)((LightOwnerAndItemLightOwnerAndBlockAdditional & (byte)252) | ((value) >> 8)); }
+            get { return (ushort)(blockBaseType + ((LightOwnerAndItemLightOwnerAndBlockAdditional & 3) << 8)); }
+            set { blockBaseType = (byte)(value & 255); LightOwnerAndItemLightOwnerAndBlockAdditional = (byte)((LightOwnerAndItemLightOwnerAndBlockAdditional & 252) | (value >> 8)); }
         }
         public byte LightOwner
         {
             get { return (byte)(LightOwnerAndItemLightOwnerAndBlockAdditional >> 5); }
-            set { LightOwnerAndItemLightOwnerAndBlockAdditional = (byte)((LightOwnerAndItemLightOwnerAndBlockAdditional & ((byte)31)) | ((value << 5))); }
+            set { LightOwnerAndItemLightOwnerAndBlockAdditional = (byte)((LightOwnerAndItemLightOwnerAndBlockAdditional & 31) | (value << 5)); }
         }
         #endregion
 
@@ -71,21 +71,21 @@ namespace ZombieBlocksSharedData
         //block light level
         public byte i_L
         {
-            get { return (byte)(sLAndiL & (byte)15); } //00001111
-            set { sLAndiL = (byte)((sLAndiL & 240) /*first nibble untouched */ | ((value))); }
+            get { return (byte)(sLAndiL & 15); } //00001111
+            set { sLAndiL = (byte)((sLAndiL & 240) /*first nibble untouched */ | value); }
         }
 
         //sky light level
         public byte s_L
         {
             get { return (byte)(sLAndiL >> 4); }
-            set { sLAndiL = (byte)((sLAndiL & (byte)15)/*2nd nibble untouched*/ | ((value << 4))); }
+            set { sLAndiL = (byte)((sLAndiL & 15)/*2nd nibble untouched*/ | (value << 4)); }
         }
 
         public byte ItemLightOwner
         {//sets owning flag
             get { return (byte)((LightOwnerAndItemLightOwnerAndBlockAdditional & 28) >> 2); }
-            set { LightOwnerAndItemLightOwnerAndBlockAdditional = (byte)((LightOwnerAndItemLightOwnerAndBlockAdditional & 227) | ((value << 2))); }
+            set { LightOwnerAndItemLightOwnerAndBlockAdditional = (byte)((LightOwnerAndItemLightOwnerAndBlockAdditional & 227) | (value << 2)); }
         }
         #endregion
 
@@ -94,7 +94,7 @@ namespace ZombieBlocksSharedData
         public byte Damage
         {
             get { return (byte)(DamageAndOrientation >> 4); }
-            set { DamageAndOrientation = (byte)((DamageAndOrientation & (byte)15) | ((value << 4))); }
+            set { DamageAndOrientation = (byte)((DamageAndOrientation & 15) | (value << 4)); }
         }
   
         #endregion
