@@ -1,5 +1,5 @@
 namespace XNAErrorViewer
- {
+{
     static class Program
     {
         /// <summary>

@@ -12,7 +12,7 @@ namespace XNAErrorViewer
         private GraphicsDeviceManager graphics;
         private SpriteBatch spriteBatch;
         SpriteFont ErrorFont;
-        Microsoft.Xna.Framework.Graphics.Texture2D BButtonTexture;
+        Texture2D BButtonTexture;
 
         /// <summary>
         /// Callers set this before Run; it is drawn as given, with no wrapping.
@@ -72,7 +72,7 @@ namespace XNAErrorViewer
             pos = new Vector2(GraphicsDevice.Viewport.TitleSafeArea.Location.X, GraphicsDevice.Viewport.TitleSafeArea.Location.Y);
 
             spriteBatch.Begin();
-            spriteBatch.DrawString(ErrorFont, "Deadburg Game Crash (v1.2.1): We're sorry but we've hit a problem.  Please contact support@studio.example for assistance.", pos+Vector2.Zero, Color.Black);
+            spriteBatch.DrawString(ErrorFont, "Deadburg Game Crash (v1.2.1): We're sorry but we've hit a problem.  Please contact support@studio.example for assistance.", pos, Color.Black);
             spriteBatch.DrawString(ErrorFont, ErrorText, pos+ new Vector2(0,40), Color.Black);
             size = ErrorFont.MeasureString("To Exit");
             blockpos = new Vector2(GraphicsDevice.Viewport.TitleSafeArea.Location.X, GraphicsDevice.Viewport.TitleSafeArea.Bottom);
